@@ -86,7 +86,7 @@ namespace 星空收藏夹
             // null-data result above is not used.
             if ((((ImageColumn)(this.TableModel.Table.ColumnModel.Columns[this.SortColumn])).DrawText == false))
             {
-                return cellA.Text.CompareTo(cellB.Text);
+                return string.Compare(cellA.Text, cellB.Text);
             }
             return nullCompare;
         }

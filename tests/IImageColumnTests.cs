@@ -33,7 +33,7 @@ namespace 星空收藏夹.Tests
         {
             IImageColumn column = new IImageColumn();
             column.DrawText = false;
-            Assert.Equal(new[] { "a", "b" }, SortedTexts(column, new Cell("b", null), new Cell("a", Icon)));
+            Assert.Equal(new[] { "null text", "a", "b" }, SortedTexts(column, new Cell("b", null), new Cell(null, Icon), new Cell("a", Icon)));
         }
 
         [Fact]
